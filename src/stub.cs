@@ -9,7 +9,7 @@ static class Stub
     static int Main(string[] args)
     {
         string dir = AppDomain.CurrentDomain.BaseDirectory;
-        string exe = Path.GetFileNameWithoutExtension(Process.GetCurrentProcess().MainModule.FileName).ToLowerInvariant();
+        string exe = Path.GetFileNameWithoutExtension(Application.ExecutablePath).ToLowerInvariant();
         // Any name containing "jogar", in any case, runs play mode; every other name falls back to
         // "instalar".
         string modo = exe.Contains("jogar") ? "jogar" : "instalar";
